@@ -1,0 +1,30 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class c : MonoBehaviour
+{
+    public c()
+    {
+    }
+    public virtual void Update()
+    {
+        {
+            effecter effect = (effecter)gameObject.GetComponent(typeof(effecter));
+            // Turns post-processing off for good if the hardware or the effect shader can't run
+            // it, so the toolbox toggle can't turn it back on.
+            if (!UnityEngine.SystemInfo.supportsImageEffects || !effect.material.shader.isSupported) {
+                game.postprocessing = false;
+            }
+            if (game.postprocessing) {
+                effect.enabled = true;
+            }
+            if (!game.postprocessing) {
+                effect.enabled = false;
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

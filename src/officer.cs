@@ -1,0 +1,35 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using System;
+
+#pragma warning disable 168 // variable declared but not used.
+#pragma warning disable 219 // variable assigned but not used.
+#pragma warning disable 414 // private field assigned but not used.
+
+[Serializable]
+public class officer : MonoBehaviour {
+	public bool spoken;
+	public virtual void Awake () {
+		// Registers the parent object, not this one, in the shared character list.
+		game.characters = (GameObject[])(RuntimeServices.AddArrays(typeof(GameObject), game.characters as System.Array, new GameObject[] { transform.parent.gameObject }));
+		spoken = false;
+	}
+	
+	public virtual void talkto () {
+		// Picks a random discourse and removes it, so none repeats until the list runs out.
+		discourse _discourse = random.@object(epitaphs.officerdiscourses);
+		epitaphs.officerdiscourses = list.@remove(epitaphs.officerdiscourses, _discourse);
+		load.epitaph(_discourse); spoken = true;
+	}
+	
+	public virtual void Update () {
+		if(game.paused) return;
+		// With no discourses left, it counts as spoken so it no longer blocks progress.
+		if(RuntimeServices.op_Equality(epitaphs.officerdiscourses as System.Array, (new object[0] as System.Array))) spoken = true;
+		// Standing within 7.5 units of the captain also marks it as spoken.
+		if(math.distance(gameObject, game.captain) < 7.5f) spoken = true;
+	}
+	
+	public virtual void Main () {}	
+}
