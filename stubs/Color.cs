@@ -1,0 +1,26 @@
+// Stand-in for the Unity engine (UnityEngine.Color), not the engine: only what the scripts call.
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r;
+        public float g;
+        public float b;
+        public float a;
+
+        public Color(float r, float g, float b) : this(r, g, b, 1) { }
+
+        public Color(float r, float g, float b, float a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+
+        public static Color white
+        {
+            get { return new Color(1, 1, 1); }
+        }
+    }
+}

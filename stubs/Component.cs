@@ -1,0 +1,22 @@
+// Stand-in for the Unity engine (UnityEngine.Component), not the engine: only what the scripts call.
+using System;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject;
+        internal bool awoken;
+        internal bool started;
+
+        public Transform transform
+        {
+            get { return gameObject.transform; }
+        }
+
+        public Component GetComponent(Type type)
+        {
+            return gameObject.GetComponent(type);
+        }
+    }
+}
