@@ -1,4 +1,5 @@
 using UnityEngine;
+using Boo.Lang.Runtime;
 using System;
 
 #pragma warning disable 168 // variable declared but not used.
@@ -27,6 +28,7 @@ public class player : MonoBehaviour {
 		if(game.paused) return;
 		looking();
 		movement();
+		if(controls.action()) talk();
 		
 		var vector = transform.position; vector.y = 3; transform.position = vector;
 	}
@@ -85,6 +87,28 @@ public class player : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Talks to the nearest character within 2 units on the ground. Who has spoken says nothing, and
+	/// the captain answers only once every soldier and officer has spoken.
+	/// </summary>
+	public virtual void talk () {
+		Vector3 zeroedself = new Vector3(transform.position.x, 0, transform.position.z);
+		GameObject nearest = find.closest(zeroedself, (GameObject[])(RuntimeServices.AddArrays(typeof(GameObject), game.characters as System.Array, new GameObject[] { game.chaplain, game.captain })));
+		if(Vector3.Distance(zeroedself, new Vector3(nearest.transform.position.x, 0, nearest.transform.position.z)) > 2) return;
+		if(nearest == game.captain) {
+			for(int i = 0; i < game.characters.Length; i++) if(!spoken(game.characters[i])) return;
+		}
+		else if(spoken(nearest)) return;
+		nearest.BroadcastMessage("talkto");
+	}
+	
+	// The character's script, and its spoken flag, is on the registered object's child.
+	public virtual bool spoken (GameObject character) {
+		soldier _soldier = (soldier)character.GetComponentInChildren(typeof(soldier));
+		officer _officer = (officer)character.GetComponentInChildren(typeof(officer));
+		chaplain _chaplain = (chaplain)character.GetComponentInChildren(typeof(chaplain));
+		return (_soldier && _soldier.spoken) || (_officer && _officer.spoken) || (_chaplain && _chaplain.spoken);
+	}
 	
 	public virtual void Main () {}
 }
