@@ -19,7 +19,7 @@ public static class play
         while ((line = Console.ReadLine()) != null)
         {
             try { Console.Write(run(line)); }
-            catch (ArgumentException error) { Console.WriteLine(error.Message); }
+            catch (Exception error) when (error is ArgumentException || error is FormatException) { Console.WriteLine(error.Message); }
         }
     }
 
