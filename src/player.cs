@@ -83,7 +83,7 @@ public class player : MonoBehaviour {
 		cycle += Time.deltaTime*(1.5f+ratio*0.5f);
 		if(cycle>1) {
 			cycle = 0;
-			sounder.footsteep();
+			sounder.footstep();
 		}
 	}
 

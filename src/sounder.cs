@@ -41,7 +41,7 @@ public static class sounder
     /// <summary>
     /// One step layers three clips: a footstep, a jingle and a rattle.
     /// </summary>
-    public static void footsteep()
+    public static void footstep()
     {
         {
             AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).footsteps);
