@@ -35,7 +35,7 @@ public class epitaph : MonoBehaviour
             StartCoroutine(animate(text[0]));
             ++process;
         } else if (controls.action() && !iswriting) {
-            if (process < UnityScript.Lang.Extensions.get_length((Array)text)) {
+            if (process < text.Length) {
                 StartCoroutine(animate(text[process]));
                 ++process;
             } else {

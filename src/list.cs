@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 public static class list
@@ -12,8 +13,8 @@ public static class list
         discourse[] result = new discourse[0];
         for (int i = 0; i < array.Length; i++)
         {
-            if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[i], toberemoved)) {
-                result = (discourse[])Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(discourse), (System.Array)result, (System.Array)new discourse[] {array[i]});
+            if (array[i] != toberemoved) {
+                result = result.Concat(new discourse[] {array[i]}).ToArray();
             }
         }
         return result;

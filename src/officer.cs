@@ -1,6 +1,5 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
+using System.Linq;
 using System;
 
 #pragma warning disable 168 // variable declared but not used.
@@ -12,7 +11,7 @@ public class officer : MonoBehaviour {
 	public bool spoken;
 	public virtual void Awake () {
 		// Registers the parent object, not this one, in the shared character list.
-		game.characters = (GameObject[])(RuntimeServices.AddArrays(typeof(GameObject), game.characters as System.Array, new GameObject[] { transform.parent.gameObject }));
+		game.characters = game.characters.Concat(new GameObject[] { transform.parent.gameObject }).ToArray();
 		spoken = false;
 	}
 	
@@ -26,7 +25,7 @@ public class officer : MonoBehaviour {
 	public virtual void Update () {
 		if(game.paused) return;
 		// With no discourses left, it counts as spoken so it no longer blocks progress.
-		if(RuntimeServices.op_Equality(epitaphs.officerdiscourses as System.Array, (new object[0] as System.Array))) spoken = true;
+		if(epitaphs.officerdiscourses.Length == 0) spoken = true;
 		// Standing within 7.5 units of the captain also marks it as spoken.
 		if(math.distance(gameObject, game.captain) < 7.5f) spoken = true;
 	}

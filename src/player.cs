@@ -1,5 +1,5 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
+using System.Linq;
 using System;
 
 #pragma warning disable 168 // variable declared but not used.
@@ -93,7 +93,7 @@ public class player : MonoBehaviour {
 	/// </summary>
 	public virtual void talk () {
 		Vector3 zeroedself = new Vector3(transform.position.x, 0, transform.position.z);
-		GameObject nearest = find.closest(zeroedself, (GameObject[])(RuntimeServices.AddArrays(typeof(GameObject), game.characters as System.Array, new GameObject[] { game.chaplain, game.captain })));
+		GameObject nearest = find.closest(zeroedself, game.characters.Concat(new GameObject[] { game.chaplain, game.captain }).ToArray());
 		if(Vector3.Distance(zeroedself, new Vector3(nearest.transform.position.x, 0, nearest.transform.position.z)) > 2) return;
 		if(nearest == game.captain) {
 			for(int i = 0; i < game.characters.Length; i++) if(!spoken(game.characters[i])) return;

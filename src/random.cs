@@ -24,14 +24,14 @@ public static class random
     /// </summary>
     public static GameObject @object(GameObject[] array)
     {
-        return array[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((Array)array))];
+        return array[UnityEngine.Random.Range(0, array.Length)];
     }
     public static discourse @object(discourse[] array)
     {
-        return array[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((Array)array))];
+        return array[UnityEngine.Random.Range(0, array.Length)];
     }
     public static AudioClip @object(AudioClip[] array)
     {
-        return array[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((Array)array))];
+        return array[UnityEngine.Random.Range(0, array.Length)];
     }
 }

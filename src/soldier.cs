@@ -1,6 +1,5 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
+using System.Linq;
 using System;
 
 #pragma warning disable 168 // variable declared but not used.
@@ -13,7 +12,7 @@ public class soldier : MonoBehaviour {
 	public virtual void Awake () {
 		// Registers the parent, like the officer. The list is reset to empty in the loader's
 		// Awake.
-		game.characters = (GameObject[])(RuntimeServices.AddArrays(typeof(GameObject), game.characters as System.Array, new GameObject[] { transform.parent.gameObject }));
+		game.characters = game.characters.Concat(new GameObject[] { transform.parent.gameObject }).ToArray();
 		spoken = false;
 	}
 	
@@ -27,7 +26,7 @@ public class soldier : MonoBehaviour {
 	public virtual void Update () {
 		if(game.paused) return;
 		// When the pool runs dry, all soldiers count as spoken.
-		if(RuntimeServices.op_Equality(epitaphs.soldierdiscourses as System.Array, (new object[0] as System.Array))) spoken = true;
+		if(epitaphs.soldierdiscourses.Length == 0) spoken = true;
 	}
 	
 	public virtual void Main () {}

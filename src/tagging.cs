@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Linq;
 
 public static class tagging
 {
@@ -29,7 +30,7 @@ public static class tagging
         GameObject[] assets = new GameObject[0];
         for (int i = 0; i < tags.Length; i++)
         {
-            assets = (GameObject[])Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(GameObject), (System.Array)assets, (System.Array)GameObject.FindGameObjectsWithTag(tags[i]));
+            assets = assets.Concat(GameObject.FindGameObjectsWithTag(tags[i])).ToArray();
         }
         return assets;
     }
