@@ -10,7 +10,7 @@ public class battlescene : MonoBehaviour
     }
     public virtual void Awake()
     {
-        audiosource = (AudioSource)this.GetComponent(typeof(AudioSource));
+        audiosource = this.GetComponent<AudioSource>();
     }
     public virtual void Start()
     {

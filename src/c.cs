@@ -10,7 +10,7 @@ public class c : MonoBehaviour
     public virtual void Update()
     {
         {
-            effecter effect = (effecter)gameObject.GetComponent(typeof(effecter));
+            effecter effect = gameObject.GetComponent<effecter>();
             // Turns post-processing off for good if the hardware or the effect shader can't run
             // it, so the toolbox toggle can't turn it back on.
             if (!UnityEngine.SystemInfo.supportsImageEffects || !effect.material.shader.isSupported) {

@@ -9,7 +9,7 @@ public static class math
     public static float snap(float original, float amount)
     {
         if (amount != 0) {
-            return (float)Mathf.RoundToInt(original / amount) * amount;
+            return Mathf.RoundToInt(original / amount) * amount;
         } else {
             return 0;
         }

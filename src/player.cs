@@ -104,9 +104,9 @@ public class player : MonoBehaviour {
 	
 	// The character's script, and its spoken flag, is on the registered object's child.
 	public virtual bool spoken (GameObject character) {
-		soldier _soldier = (soldier)character.GetComponentInChildren(typeof(soldier));
-		officer _officer = (officer)character.GetComponentInChildren(typeof(officer));
-		chaplain _chaplain = (chaplain)character.GetComponentInChildren(typeof(chaplain));
+		soldier _soldier = character.GetComponentInChildren<soldier>();
+		officer _officer = character.GetComponentInChildren<officer>();
+		chaplain _chaplain = character.GetComponentInChildren<chaplain>();
 		return (_soldier && _soldier.spoken) || (_officer && _officer.spoken) || (_chaplain && _chaplain.spoken);
 	}
 	

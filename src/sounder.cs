@@ -13,28 +13,28 @@ public static class sounder
             return;
         }
         {
-            GameObject soundobject = UnityEngine.Object.Instantiate(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).sound, Vector3.zero, Quaternion.identity);
-            ((AudioSource)soundobject.GetComponent(typeof(AudioSource))).clip = clip;
+            GameObject soundobject = UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().sound, Vector3.zero, Quaternion.identity);
+            soundobject.GetComponent<AudioSource>().clip = clip;
         }
     }
     public static void explosion()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).explosions);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().explosions);
             playclip(clip);
         }
     }
     public static void crowcall()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).crowcalls);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().crowcalls);
             playclip(clip);
         }
     }
     public static void dogbark()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).dogbarks);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().dogbarks);
             playclip(clip);
         }
     }
@@ -44,39 +44,39 @@ public static class sounder
     public static void footstep()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).footsteps);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().footsteps);
             playclip(clip);
-            clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).jingles);
+            clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().jingles);
             playclip(clip);
-            clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).rattles);
+            clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().rattles);
             playclip(clip);
         }
     }
     public static void mouseclick()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).clicks);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().clicks);
             playclip(clip);
         }
     }
     public static void write()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).writings);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().writings);
             playclip(clip);
         }
     }
     public static void typewrite()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).typewritings);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typewritings);
             playclip(clip);
         }
     }
     public static void typebell()
     {
         {
-            AudioClip clip = random.@object(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).typebells);
+            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typebells);
             playclip(clip);
         }
     }
@@ -86,14 +86,14 @@ public static class sounder
     /// </summary>
     public static void marseillaise()
     {
-        UnityEngine.Object.Instantiate(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).music, Vector3.zero, Quaternion.identity);
+        UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().music, Vector3.zero, Quaternion.identity);
     }
     public static void battlesounds()
     {
-        UnityEngine.Object.Instantiate(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).battlescene, Vector3.zero, Quaternion.identity);
+        UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().battlescene, Vector3.zero, Quaternion.identity);
     }
     public static void windloop()
     {
-        UnityEngine.Object.Instantiate(((audiomaster)game.audiocontroller.GetComponent(typeof(audiomaster))).windsound, Vector3.zero, Quaternion.identity);
+        UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().windsound, Vector3.zero, Quaternion.identity);
     }
 }

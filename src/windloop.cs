@@ -9,7 +9,7 @@ using System;
 public class windloop : MonoBehaviour {
 	private AudioSource audiosource;
 	
-	public virtual void Awake () {audiosource = (AudioSource)GetComponent(typeof(AudioSource));}
+	public virtual void Awake () {audiosource = GetComponent<AudioSource>();}
 	
 	public virtual void Start () {
 		audiosource.Play();

@@ -11,7 +11,7 @@ namespace UnityEngine
         {
             get
             {
-                return host.objects().Where(found => found.tag == "MainCamera").Select(found => (Camera)found.GetComponent(typeof(Camera))).FirstOrDefault(camera => camera && camera.enabled);
+                return host.objects().Where(found => found.tag == "MainCamera").Select(found => found.GetComponent<Camera>()).FirstOrDefault(camera => camera && camera.enabled);
             }
         }
     }

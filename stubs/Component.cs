@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine.Component), not the engine: only what the scripts call.
-using System;
 
 namespace UnityEngine
 {
@@ -14,9 +13,9 @@ namespace UnityEngine
             get { return gameObject.transform; }
         }
 
-        public Component GetComponent(Type type)
+        public T GetComponent<T>() where T : Component
         {
-            return gameObject.GetComponent(type);
+            return gameObject.GetComponent<T>();
         }
     }
 }

@@ -34,14 +34,14 @@ namespace UnityEngine
             return component;
         }
 
-        public Component GetComponent(Type type)
+        public T GetComponent<T>() where T : Component
         {
-            return components.FirstOrDefault(component => component && type.IsInstanceOfType(component));
+            return components.OfType<T>().FirstOrDefault(component => component);
         }
 
-        public Component GetComponentInChildren(Type type)
+        public T GetComponentInChildren<T>() where T : Component
         {
-            return GetComponent(type) ?? transform.children.Select(child => child.gameObject.GetComponentInChildren(type)).FirstOrDefault(found => found != null);
+            return GetComponent<T>() ?? transform.children.Select(child => child.gameObject.GetComponentInChildren<T>()).FirstOrDefault(found => found != null);
         }
 
         /// <summary>Calls the method on every component of this object and its children.</summary>

@@ -13,7 +13,7 @@ public class menu
         Assert.Contains("screen: press [enter] to continue", drive.run("3"));
         Assert.Contains("wind", drive.run("0.1 Return"));
         Assert.True(game.started && !game.paused);
-        AudioSource music = (AudioSource)drive.all<music>()[0].GetComponent(typeof(AudioSource));
+        AudioSource music = drive.all<music>()[0].GetComponent<AudioSource>();
         drive.run("1");
         Assert.True(music.volume < 1);
     }

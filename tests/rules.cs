@@ -41,8 +41,8 @@ public class rules
         holder.AddComponent<hexsnapper>();
         holder.AddComponent<snapper>();
         host.frame(0.02f, new KeyCode[0], false, 0, 0);
-        Assert.Null(holder.GetComponent(typeof(hexsnapper)));
-        Assert.Null(holder.GetComponent(typeof(snapper)));
+        Assert.Null(holder.GetComponent<hexsnapper>());
+        Assert.Null(holder.GetComponent<snapper>());
     }
 
     [Fact]

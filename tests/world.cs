@@ -48,7 +48,7 @@ public class world
     public void shift_1_toggles_the_effect_and_unsupported_image_effects_turn_it_off_for_good()
     {
         drive.playing();
-        effecter effect = (effecter)Camera.main.GetComponent(typeof(effecter));
+        effecter effect = Camera.main.GetComponent<effecter>();
         drive.run("0.1 LeftShift Alpha1");
         Assert.False(effect.enabled);
         drive.run("0.1 LeftShift Alpha1");
@@ -106,7 +106,7 @@ public class world
     public void the_music_fades_once_play_starts_and_one_shot_sounds_remove_themselves()
     {
         drive.playing();
-        AudioSource music = (AudioSource)drive.all<music>()[0].GetComponent(typeof(AudioSource));
+        AudioSource music = drive.all<music>()[0].GetComponent<AudioSource>();
         drive.run("5");
         Assert.Equal(0.5f, music.volume, 0.02f);
         for (int i = 0; i < 100 && drive.all<soundclip>().Length == 0; i++) drive.run("0.02 W");
