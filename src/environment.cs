@@ -17,16 +17,14 @@ public class environment : MonoBehaviour
         if (game.ending) {
             return;
         }
-        {
-            if (random.chance(Time.deltaTime / 15)) {
-                sounder.explosion();
-            }
-            if (random.chance(Time.deltaTime / 90)) {
-                sounder.crowcall();
-            }
-            if (random.chance(Time.deltaTime / 150)) {
-                sounder.dogbark();
-            }
+        if (random.chance(Time.deltaTime / 15)) {
+            sounder.explosion();
+        }
+        if (random.chance(Time.deltaTime / 90)) {
+            sounder.crowcall();
+        }
+        if (random.chance(Time.deltaTime / 150)) {
+            sounder.dogbark();
         }
     }
     public virtual void Main()

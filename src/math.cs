@@ -21,7 +21,7 @@ public static class math
     public static bool equivalent(Vector3 subject, Vector3 @object)
     {
         // Positions count as equal within 0.1 units.
-        return Vector3.Distance(subject, @object) < 0.1f ? true : false;
+        return Vector3.Distance(subject, @object) < 0.1f;
     }
     /// <summary>
     /// Only uppercap and lowercap limit the angle. Example: -30 becomes 330, then with lowercap -20

@@ -18,7 +18,7 @@ public class officer : MonoBehaviour {
 	public virtual void talkto () {
 		// Picks a random discourse and removes it, so none repeats until the list runs out.
 		discourse _discourse = random.@object(epitaphs.officerdiscourses);
-		epitaphs.officerdiscourses = list.@remove(epitaphs.officerdiscourses, _discourse);
+		epitaphs.officerdiscourses = list.remove(epitaphs.officerdiscourses, _discourse);
 		load.epitaph(_discourse); spoken = true;
 	}
 	

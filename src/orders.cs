@@ -51,7 +51,7 @@ public class orders : MonoBehaviour {
 			iswriting = true;
 			// Extra half-second pause before the first character of the telegram.
 			if(displayed == string.Empty) yield return new WaitForSeconds (0.5f);
-			string charactertowrite = string.Empty; charactertowrite += (completetext[t++]);
+			string charactertowrite = completetext[t++].ToString();
 			displayed += charactertowrite;
 			if(charactertowrite!=" ") {
 				sounder.typewrite();

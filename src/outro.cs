@@ -65,7 +65,7 @@ public class outro : MonoBehaviour {
 		for(int t =0; t<completetext.Length;) {
 			iswriting = true;
 			if(displayed == string.Empty) yield return new WaitForSeconds (0.5f);
-			string charactertowrite = string.Empty; charactertowrite += (completetext[t++]);
+			string charactertowrite = completetext[t++].ToString();
 			if(charactertowrite == "\n"){
 				displayed = string.Empty;
 				game.ending = false;

@@ -61,11 +61,10 @@ public class player : MonoBehaviour {
 		// The player steps toward the spot closest to one unit ahead; this needs game.spots to be
 		// non-empty.
 		Vector3 zeroedtarget = find.closest(zeroedself + direction, game.spots).transform.position;
-		float speed = default(float);
 		// ratio is 1 when moving where the camera looks and 0 when moving directly away; speed
 		// ranges from 1 to 2. Example: a 90° turn gives ratio 0.5 and speed 1.5.
 		float ratio = 1-(Vector3.Angle(Camera.main.transform.forward, zeroedtarget-zeroedself)/180);
-		speed = Mathf.Lerp(1, 2, ratio);
+		float speed = Mathf.Lerp(1, 2, ratio);
 		// About 10% sine wobble gives an uneven gait that matches the head bob.
 		speed = speed*0.9f+0.1f*Mathf.Sin(Time.time*(5+ratio*2.5f));
 		transform.position =Vector3.MoveTowards(zeroedself, zeroedtarget, speed*Time.deltaTime);

@@ -17,7 +17,7 @@ public static class random
     /// </summary>
     public static bool chance(float probability)
     {
-        return UnityEngine.Random.Range(-100f, 100f * probability) <= 0 ? false : true;
+        return UnityEngine.Random.Range(-100f, 100f * probability) > 0;
     }
     /// <summary>
     /// The integer Range excludes its upper end, so every index is valid; an empty array throws.

@@ -19,7 +19,7 @@ public class soldier : MonoBehaviour {
 	public virtual void talkto () {
 		// The discourse is removed from the shared list, so no two soldiers say the same line.
 		discourse _discourse = random.@object(epitaphs.soldierdiscourses);
-		epitaphs.soldierdiscourses = list.@remove(epitaphs.soldierdiscourses, _discourse);
+		epitaphs.soldierdiscourses = list.remove(epitaphs.soldierdiscourses, _discourse);
 		load.epitaph(_discourse); spoken = true;
 	}
 	

@@ -12,73 +12,55 @@ public static class sounder
         if (!game.allowaudio) {
             return;
         }
-        {
-            GameObject soundobject = UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().sound, Vector3.zero, Quaternion.identity);
-            soundobject.GetComponent<AudioSource>().clip = clip;
-        }
+        GameObject soundobject = UnityEngine.Object.Instantiate(game.audiocontroller.GetComponent<audiomaster>().sound, Vector3.zero, Quaternion.identity);
+        soundobject.GetComponent<AudioSource>().clip = clip;
     }
     public static void explosion()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().explosions);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().explosions);
+        playclip(clip);
     }
     public static void crowcall()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().crowcalls);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().crowcalls);
+        playclip(clip);
     }
     public static void dogbark()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().dogbarks);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().dogbarks);
+        playclip(clip);
     }
     /// <summary>
     /// One step layers three clips: a footstep, a jingle and a rattle.
     /// </summary>
     public static void footstep()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().footsteps);
-            playclip(clip);
-            clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().jingles);
-            playclip(clip);
-            clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().rattles);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().footsteps);
+        playclip(clip);
+        clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().jingles);
+        playclip(clip);
+        clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().rattles);
+        playclip(clip);
     }
     public static void mouseclick()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().clicks);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().clicks);
+        playclip(clip);
     }
     public static void write()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().writings);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().writings);
+        playclip(clip);
     }
     public static void typewrite()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typewritings);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typewritings);
+        playclip(clip);
     }
     public static void typebell()
     {
-        {
-            AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typebells);
-            playclip(clip);
-        }
+        AudioClip clip = random.@object(game.audiocontroller.GetComponent<audiomaster>().typebells);
+        playclip(clip);
     }
     /// <summary>
     /// These looping prefabs are spawned directly and skip the allowaudio check. Muting is still
