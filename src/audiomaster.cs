@@ -18,9 +18,6 @@ public class audiomaster : MonoBehaviour
     public AudioClip[] writings;
     public AudioClip[] typewritings;
     public AudioClip[] typebells;
-    public audiomaster()
-    {
-    }
     /// <summary>
     /// Registers itself in Awake so sounder can find the clip lists before any Start or Update uses
     /// them.
@@ -38,8 +35,5 @@ public class audiomaster : MonoBehaviour
         } else {
             AudioListener.volume = 0;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

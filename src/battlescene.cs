@@ -5,9 +5,6 @@ using System;
 public class battlescene : MonoBehaviour
 {
     private AudioSource audiosource;
-    public battlescene()
-    {
-    }
     public virtual void Awake()
     {
         audiosource = this.GetComponent<AudioSource>();
@@ -35,8 +32,5 @@ public class battlescene : MonoBehaviour
         } else if (!audiosource.isPlaying) {
             UnityEngine.Object.Destroy(this.gameObject);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ using System;
 [Serializable]
 public class c : MonoBehaviour
 {
-    public c()
-    {
-    }
     public virtual void Update()
     {
         effecter effect = gameObject.GetComponent<effecter>();
@@ -21,8 +18,5 @@ public class c : MonoBehaviour
         if (!game.postprocessing) {
             effect.enabled = false;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

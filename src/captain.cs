@@ -5,9 +5,6 @@ using UnityEngine.SceneManagement;
 [Serializable]
 public class captain : MonoBehaviour
 {
-    public captain()
-    {
-    }
     /// <summary>
     /// Registers the parent, which holds the character, rather than this child object.
     /// </summary>
@@ -23,8 +20,5 @@ public class captain : MonoBehaviour
         game.ending = true;
         SceneManager.LoadScene("barbedwire", LoadSceneMode.Additive);
         SceneManager.LoadScene("orders", LoadSceneMode.Additive);
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -5,9 +5,6 @@ using System;
 public class chaplain : MonoBehaviour
 {
     public bool spoken;
-    public chaplain()
-    {
-    }
     public virtual void Awake()
     {
         game.chaplain = this.transform.parent.gameObject;
@@ -20,8 +17,5 @@ public class chaplain : MonoBehaviour
     {
         load.epitaph(epitaphs.chaplaindiscourse);
         spoken = true;
-    }
-    public virtual void Main()
-    {
     }
 }

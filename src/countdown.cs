@@ -7,9 +7,6 @@ public class countdown : MonoBehaviour
 {
     private int progress;
     private float waiting;
-    public countdown()
-    {
-    }
     public virtual void Start()
     {
         progress = 0;
@@ -78,8 +75,5 @@ public class countdown : MonoBehaviour
             text = new writing("press [enter] to continue", "premi [enter] per continuare");
         }
         ui.bar(text);
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -13,6 +13,4 @@ public class effecter : MonoBehaviour {
 	public Material material;
 	
 	public virtual void OnRenderImage (RenderTexture source, RenderTexture destination) {Graphics.Blit(source, destination, material);}
-	
-	public virtual void Main () {}
 }

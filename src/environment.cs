@@ -4,9 +4,6 @@ using System;
 [Serializable]
 public class environment : MonoBehaviour
 {
-    public environment()
-    {
-    }
     public virtual void Update()
     {
         // Only runs during active play. Example: at 60 fps the explosion chance per frame is about
@@ -26,8 +23,5 @@ public class environment : MonoBehaviour
         if (random.chance(Time.deltaTime / 150)) {
             sounder.dogbark();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -9,9 +9,6 @@ public class epitaph : MonoBehaviour
     private string displayed;
     private int process;
     private bool iswriting;
-    public epitaph()
-    {
-    }
     /// <summary>
     /// Only english and italiano are matched; any other language leaves text null.
     /// </summary>
@@ -76,8 +73,5 @@ public class epitaph : MonoBehaviour
     public virtual void OnGUI()
     {
         ui.text(displayed);
-    }
-    public virtual void Main()
-    {
     }
 }

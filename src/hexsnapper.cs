@@ -5,9 +5,6 @@ using System;
 [ExecuteInEditMode]
 public class hexsnapper : MonoBehaviour
 {
-    public hexsnapper()
-    {
-    }
     /// <summary>
     /// Runs only in the editor, snapping scenery and characters every frame; once play starts the
     /// component removes itself so it never moves objects at runtime.
@@ -55,9 +52,5 @@ public class hexsnapper : MonoBehaviour
                 array[i].transform.localEulerAngles = rotation;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -26,6 +26,4 @@ public class home : MonoBehaviour {
 	public virtual void OnGUI () {
 		ui.bar(new writing("[enter] play    [left/right] english/italiano    [up/down] audio on/off", "[enter] gioca    [sinistra/destra] english/italiano    [su/giù] audio sì/no"));
 	}
-	
-	public virtual void Main () {}
 }

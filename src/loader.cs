@@ -41,6 +41,4 @@ public class loader : MonoBehaviour {
 		if(timer > 5) ui.bar(new writing("press [enter] to continue","premi [enter] per continuare"));
 		else ui.bar(new writing("loading...","caricamento..."));
 	}
-	
-	public virtual void Main () {}
 }

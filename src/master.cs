@@ -39,6 +39,4 @@ public class master : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI () {Cursor.visible = false;}
-	
-	public virtual void Main () {}
 }

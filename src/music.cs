@@ -29,6 +29,4 @@ public class music : MonoBehaviour {
 		if(audiosource.volume == 0) Destroy(gameObject);
 		else if(!audiosource.isPlaying) Destroy(gameObject);
 	}
-	
-	public virtual void Main () {}
 }

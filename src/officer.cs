@@ -29,6 +29,4 @@ public class officer : MonoBehaviour {
 		// Standing within 7.5 units of the captain also marks it as spoken.
 		if(math.distance(gameObject, game.captain) < 7.5f) spoken = true;
 	}
-	
-	public virtual void Main () {}	
 }

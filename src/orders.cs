@@ -64,6 +64,4 @@ public class orders : MonoBehaviour {
 	}	
 	
 	public virtual void OnGUI () {ui.telegraph(displayed);}
-	
-	public virtual void Main () {}
 }

@@ -93,6 +93,4 @@ public class outro : MonoBehaviour {
 	/// The black screen is drawn first so the text shows on top of it.
 	/// </summary>
 	public virtual void OnGUI () {if(timer > 0)ui.blackscreen(timer); ui.text(displayed);}
-	
-	public virtual void Main () {}
 }

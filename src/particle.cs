@@ -5,9 +5,6 @@ using System;
 public class particle : MonoBehaviour
 {
     private float seed;
-    public particle()
-    {
-    }
     public virtual void Start()
     {
         this.spawn();
@@ -77,8 +74,5 @@ public class particle : MonoBehaviour
         } else if (Mathf.Abs(transform.position.z) > 6) {
             this.spawn();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -108,6 +108,4 @@ public class player : MonoBehaviour {
 		chaplain _chaplain = character.GetComponentInChildren<chaplain>();
 		return (_soldier && _soldier.spoken) || (_officer && _officer.spoken) || (_chaplain && _chaplain.spoken);
 	}
-	
-	public virtual void Main () {}
 }

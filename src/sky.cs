@@ -23,6 +23,4 @@ public class sky : MonoBehaviour {
 		var vector2 = transform.localEulerAngles; vector2.z = transform.localEulerAngles.z-Time.deltaTime;transform.localEulerAngles = vector2;
 		var vector3 = transform.localEulerAngles; vector3.x = transform.localEulerAngles.x+Time.deltaTime;transform.localEulerAngles = vector3;
 	}
-	
-	public virtual void Main () {}
 }

@@ -14,6 +14,4 @@ public class skycam : MonoBehaviour {
 		// Checks the player, not the camera, before reading the camera.
 		if(game.player) transform.rotation = game.cameraman.transform.rotation;
 	}
-	
-	public virtual void Main () {}
 }

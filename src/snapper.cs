@@ -5,9 +5,6 @@ using System;
 [ExecuteInEditMode]
 public class snapper : MonoBehaviour
 {
-    public snapper()
-    {
-    }
     /// <summary>
     /// Editor-only snapping for objects tagged wire; destroys itself once the game is playing.
     /// </summary>
@@ -49,9 +46,5 @@ public class snapper : MonoBehaviour
                 array[i].transform.localEulerAngles = rotation;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -28,6 +28,4 @@ public class soldier : MonoBehaviour {
 		// When the pool runs dry, all soldiers count as spoken.
 		if(epitaphs.soldierdiscourses.Length == 0) spoken = true;
 	}
-	
-	public virtual void Main () {}
 }

@@ -21,6 +21,4 @@ public class soundclip : MonoBehaviour {
 	public virtual void Update () {
 		if(!audiosource.isPlaying) Destroy(gameObject);
 	}
-	
-	public virtual void Main () {}
 }

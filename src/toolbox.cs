@@ -4,9 +4,6 @@ using System;
 [Serializable]
 public class toolbox : MonoBehaviour
 {
-    public toolbox()
-    {
-    }
     public virtual void Update()
     {
         // Debug keys only work while left shift is held. Shift+1 toggles post-processing even when
@@ -35,8 +32,5 @@ public class toolbox : MonoBehaviour
                 }
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

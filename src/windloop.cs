@@ -24,6 +24,4 @@ public class windloop : MonoBehaviour {
 		if(audiosource.volume == 0) Destroy(gameObject);
 		else if(!audiosource.isPlaying) Destroy(gameObject);
 	}
-	
-	public virtual void Main () {}
 }
