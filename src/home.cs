@@ -1,10 +1,6 @@
 using UnityEngine;
 using System;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 /// <summary>
 /// The title menu. The action key starts a game when none is under way, else resumes it; left and
 /// right choose the language, up and down turn the audio on and off.

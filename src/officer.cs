@@ -2,10 +2,6 @@ using UnityEngine;
 using System.Linq;
 using System;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 [Serializable]
 public class officer : MonoBehaviour {
 	public bool spoken;

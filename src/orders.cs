@@ -2,10 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 /// <summary>
 /// Types the orders telegram line by line; each key press adds the next line, and after the last
 /// one it hands over to the outro.

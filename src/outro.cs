@@ -2,10 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 /// <summary>
 /// Ending text. A newline in a line clears the screen, ends the game state and starts fading to
 /// black.

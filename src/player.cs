@@ -2,10 +2,6 @@ using UnityEngine;
 using System.Linq;
 using System;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 /// <summary>
 /// First-person controller: yaw on the body, pitch on the camera, and movement pulled toward the
 /// nearest spot.

@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 public static class colors {
 	public static void shadering () {
 		// Channels are given as percentages: 82 becomes 0.82 before contrast and saturation are

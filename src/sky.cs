@@ -1,10 +1,6 @@
 using UnityEngine;
 using System;
 
-#pragma warning disable 168 // variable declared but not used.
-#pragma warning disable 219 // variable assigned but not used.
-#pragma warning disable 414 // private field assigned but not used.
-
 /// <summary>
 /// The sky starts at a random orientation and turns slowly about all three axes.
 /// </summary>
