@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine.GameObject), not the engine: only what the scripts call.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
